@@ -16,12 +16,13 @@ namespace ConsoleApp1
       _wClient.Headers.Add("a", "a");
       wc.Headers.Add("a", "a");
       
+      string updateUrl = Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://github.com/renmelix/1CtoVicon/raw/main";
       try{
-        wc.DownloadFile(new Uri("https://github.com/renmelix/1CtoVicon/raw/main/version.txt"), "current.version.txt");
-        if (!FileEquals(@"C:\_GIT\MVC\ConsoleApp1\bin\Debug\current.version.txt", @"C:\_GIT\MVC\ConsoleApp1\bin\Debug\current.txt"))
+        wc.DownloadFile(new Uri(updateUrl + "/version.txt"), "current.version.txt");
+        if (!FileEquals("current.version.txt", "current.txt"))
         {
         
-        _wClient.DownloadFile(new Uri("https://github.com/renmelix/1CtoVicon/raw/main/ConsoleApp1.exe"), "temp_ConsoleApp1");
+        _wClient.DownloadFile(new Uri(updateUrl + "/ConsoleApp1.exe"), "temp_ConsoleApp1");
         download_Completed();    
         }
         else
