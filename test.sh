@@ -18,5 +18,11 @@ check '*No update required!*' "same version: no update"
 echo 1.0.0.1 >$www/version.txt
 run
 check "*(404)*Press any key to quit*" "download error is caught"
+echo 9.9.9 >$www/version.txt
+echo release >$www/ConsoleApp1.exe
+run
+for i in {1..50}; do [ -e temp_ConsoleApp1 ] || break; sleep .2; done
+[ ! -e temp_ConsoleApp1 ] && cmp ConsoleApp1.exe $www/ConsoleApp1.exe && out=swapped
+check swapped "updater.exe swaps in the new version"
 echo "$pass passed, $fail failed"
 ((fail == 0))
